@@ -50,7 +50,7 @@ public static class Scenes {
 		world.AddComponent<BackShowinterstitial> ();
 		OnGameQuit quit = world.AddComponent<OnGameQuit> ();
 		w.gameCamera = Make ("Camera").AddComponent<Camera> ();
-		Make ("Coins").AddComponent<Text> ().gameObject.AddComponent<CoinsBar> ();
+		Text (Make ("Coins")).gameObject.AddComponent<CoinsBar> ();
 
 		GameObject open = Make ("OpenCiri");
 		GameObject panel = Make ("CiriPanel", active: false);
