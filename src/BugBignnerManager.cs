@@ -10,6 +10,7 @@ public class BugBignnerManager : MonoBehaviour
     public GameObject RotaObj;
     public bool CanClose;
     private float timer;
+    private string loadingLabel;
     void Start()
     {
         // First start per static lifetime shows only the banner and hides this panel.
@@ -30,8 +31,11 @@ public class BugBignnerManager : MonoBehaviour
         // Ignores taps during the first two seconds, matching when Update enables closing.
         if (timer <= 2f)
             return;
-        // Resets the timer so a reopened panel waits two seconds again.
+        // Resets the timer and the loading look so a reopened panel waits two seconds again.
         timer = 0;
+        CanClose = false;
+        LoadingText.text = loadingLabel;
+        RotaObj.SetActive(true);
         CytarenSdk.Instance.CloseBigNative();
         // Loads the next big native ad before this panel is shown again.
         CytarenSdk.Instance.LoadBigNativeNormal();
@@ -41,9 +45,10 @@ public class BugBignnerManager : MonoBehaviour
     void Update()
     {
         timer += Time.deltaTime;
-        // CanClose makes this switch run once; the timer keeps counting afterwards.
+        // CanClose makes this switch run once per opening; the timer keeps counting afterwards.
         if (timer >= 2f && !CanClose)
         {
+            loadingLabel = LoadingText.text;
             LoadingText.text = "点击继续";
             RotaObj.SetActive(false);
             CanClose = true;

@@ -1,3 +1,4 @@
+using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -44,6 +45,7 @@ public class AdTests : GameTest {
 		Assert.False (Ads.BannerShowing);
 		Assert.True (Ads.BigNativeShowing);
 
+		GameObject big = GameObject.Find ("BigBanner");
 		Frames (17);
 		Tap ("CloseBigBanner");
 		Assert.True (Ads.BigNativeShowing);
@@ -57,5 +59,12 @@ public class AdTests : GameTest {
 		Assert.True (Ads.BigNativeLoaded);
 		Assert.True (Ads.BannerShowing);
 		Assert.False (Shown ("BigBanner"));
+
+		big.SetActive (true);
+		Frames (1);
+		Assert.Equal ("", Get<Text> ("BigBannerText").text);
+		Assert.True (Shown ("Spinner"));
+		Frames (20);
+		Assert.Equal ("点击继续", Get<Text> ("BigBannerText").text);
 	}
 }
