@@ -9,7 +9,7 @@ public class IntroNoBanner : MonoBehaviour
 
     void OnEnable()
     {
-        bool flag = Loading.activeSelf;
+        _ = Loading.activeSelf;
     }
 
     void OnDisable()
