@@ -73,7 +73,7 @@ namespace UnityEngine {
 		}
 
 		static List<MonoBehaviour> Behaviours (List<GameObject> list) {
-			return list.ToList ().SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+			return list.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 		}
 
 		// Each live behaviour on an object active in the hierarchy, as it stands when its turn comes.
